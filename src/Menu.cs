@@ -4,7 +4,8 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Garage car browser and unlock flow. carSayac is the garage car on show, limited to 0..5, and
-/// mevcutCar moves with it on every step. seciliCar is copied from mevcutCar only when play starts.
+/// mevcutCar follows it only onto an unlocked car. seciliCar is copied from mevcutCar only when play
+/// starts.
 /// </summary>
 public class Menu : MonoBehaviour
 {
@@ -232,17 +233,16 @@ public class Menu : MonoBehaviour
 
 						openLock.gameObject.SetActive(false);
 
-						// seciliCar only moves when the new car is unlocked. Stepping right from 0
-						// past 1 and 2 to a locked 3 leaves carSayac 3, mevcutCar 3 and seciliCar
-						// 2.
+						// seciliCar and mevcutCar only move when the new car is unlocked. Stepping
+						// right from 0 past 1 and 2 to a locked 3 leaves carSayac 3, mevcutCar 2 and
+						// seciliCar 2.
 						seciliCar--;
-						mevcutCar--;
+						mevcutCar=carSayac;
 						Debug.Log(mevcutCar);
 					}
 
 					else
 					{
-						mevcutCar--;
 						openLock.gameObject.SetActive(true);
 					}
 
@@ -265,12 +265,11 @@ public class Menu : MonoBehaviour
 
 						seciliCar++;
 
-						mevcutCar++;
+						mevcutCar=carSayac;
 						Debug.Log(mevcutCar);
 					}
 					else
 					{
-						mevcutCar++;
 						openLock.gameObject.SetActive(true);
 					}
 				garageCars[carSayac].gameObject.SetActive(true);

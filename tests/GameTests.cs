@@ -97,6 +97,9 @@ public class GameTests
 		Assert.True(Active("cars1") && Active("level") && Active("mainCamera"));
 		Assert.False(Active("menuCamera") || Active("cars0"));
 		Assert.Equal("true", PlayerPrefs.GetString("AdmobTamEkran"));
+		Play("MainMenu mainMenu", "CarSelect rightCar", "CarSelect rightCar", "CarSelect rightCar", "MainMenu garagePlay");
+		Assert.True(Active("cars2"));
+		Assert.False(Active("cars3"));
 	}
 
 	[Fact]
