@@ -17,19 +17,17 @@ namespace UnityAndroid
 		void OnDirectToMarketEvent (string eventName);
 	}
 
+	/// <summary>
+	/// The user's age range and gender for ad targeting: this stand-in shows no ads, so it keeps none.
+	/// </summary>
 	public class MobilecoreUserProperties
 	{
-		int minAge, maxAge, gender;
-
 		public void setAgeRange (int min, int max)
 		{
-			minAge = min;
-			maxAge = max;
 		}
 
 		public void setGender (int gender)
 		{
-			this.gender = gender;
 		}
 	}
 
